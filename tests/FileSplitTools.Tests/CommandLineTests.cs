@@ -1,0 +1,80 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace FileSplitTools.Tests
+{
+  public class CommandLineTests
+  {
+    /// <summary>
+    /// Starts the built program with mono, as a user does from a terminal, and returns its exit
+    /// code. The tests run under xvfb-run, so the form it creates has a display.
+    /// </summary>
+    public static int Run(params string[] args)
+    {
+      string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FileSplitTools.exe");
+      var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+      {
+        UseShellExecute = false,
+        RedirectStandardOutput = true,
+      };
+      using (var process = Process.Start(info))
+      {
+        process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        return process.ExitCode;
+      }
+    }
+
+    public static string NewFolder()
+    {
+      string path = Path.Combine(Path.GetTempPath(), "fst-" + Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(path);
+      return path;
+    }
+
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void DecompileThenRecompileRebuildsTheTree(bool zip)
+    {
+      string work = NewFolder();
+      string root = Path.Combine(work, "photos");
+      Directory.CreateDirectory(root);
+      File.WriteAllText(Path.Combine(root, "x.txt"), "first");
+      File.WriteAllText(Path.Combine(root, "y.txt"), "second");
+      string output = Path.Combine(work, "out");
+      string rebuilt = Path.Combine(work, "new");
+      Directory.CreateDirectory(rebuilt);
+
+      Assert.Equal(0, Run("decompile", root, output, "1", zip.ToString()));
+      Assert.True(File.Exists(Path.Combine(output, "Log.json")));
+      Assert.Equal(0, Run("recompile", rebuilt, output, zip.ToString()));
+
+      foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
+      {
+        string copy = rebuilt + file.Substring(root.Length);
+        Assert.True(File.Exists(copy), copy + " was not rebuilt");
+        Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
+      }
+      Directory.Delete(work, true);
+    }
+
+    [Theory]
+    [InlineData(8, "decompile", "{root}", "{out}", "1", "maybe")]
+    [InlineData(8, "recompile", "{root}", "{out}", "maybe")]
+    [InlineData(1, "decompile", "{missing}", "{out}", "1", "false")]
+    [InlineData(1, "recompile", "{missing}", "{out}", "false")]
+    [InlineData(5, "decompile", "{root}", "{out}", "big", "false")]
+    [InlineData(2, "recompile", "{root}", "{missing}", "false")]
+    public void ErrorPathsExitWithTheirCode(int expected, params string[] args)
+    {
+      string work = NewFolder();
+      string[] resolved = args.Select(a => a.Replace("{root}", work).Replace("{out}", Path.Combine(work, "out")).Replace("{missing}", Path.Combine(work, "missing"))).ToArray();
+      Assert.Equal(expected, Run(resolved));
+      Directory.Delete(work, true);
+    }
+  }
+}
