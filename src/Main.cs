@@ -132,7 +132,7 @@ namespace FileSplitTools
               }
               isFirst++;
             }
-            string _bytechunkfpath = rootDirectory + meow;
+            string _bytechunkfpath = rootDirectory + meow.Replace('\\', Path.DirectorySeparatorChar);
             // The check runs on both the directory and the final file path. The log supplies these
             // segments and the file name, and either could contain ".." or a rooted path.
             EnsureInsideRoot(rootDirectory, _bytechunkfpath);
@@ -217,7 +217,7 @@ namespace FileSplitTools
                 }
                 isFirst++;
               }
-              string _bytechunkfpath = rootDirectory + meow; // Gets path to original directory of the byte chunk
+              string _bytechunkfpath = rootDirectory + meow.Replace('\\', Path.DirectorySeparatorChar); // Gets path to original directory of the byte chunk
               EnsureInsideRoot(rootDirectory, _bytechunkfpath);
               if (!Directory.Exists(_bytechunkfpath)) // Creates the path if it doesn't exist
               {
@@ -291,7 +291,7 @@ namespace FileSplitTools
               }
 
               // we have resulting path from folder in log
-              string resultDirectory = rootDirectory + binaryPath;
+              string resultDirectory = rootDirectory + binaryPath.Replace('\\', Path.DirectorySeparatorChar);
               EnsureInsideRoot(rootDirectory, resultDirectory);
 
               if (!Directory.Exists(resultDirectory))
@@ -354,7 +354,7 @@ namespace FileSplitTools
                 }
 
                 // we have resulting path from folder in log
-                string resultDirectory = rootDirectory + binaryPath;
+                string resultDirectory = rootDirectory + binaryPath.Replace('\\', Path.DirectorySeparatorChar);
                 EnsureInsideRoot(rootDirectory, resultDirectory);
 
                 if (!Directory.Exists(resultDirectory))
@@ -473,6 +473,7 @@ namespace FileSplitTools
       // For example, with root C:\data\photos and files in C:\data\photos\a, splitting on
       // "C:\data" leaves "\photos\a", and the stored origin is "photos\a".
       string[] something = logPath.Split(new string[] { origindir }, StringSplitOptions.None);
+      something[1] = something[1].Replace(Path.DirectorySeparatorChar, '\\'); // Log.json keeps backslashes on every platform
 
       RecompileInstructionLog.Add("decomp-" + (LastUsedStorageNumber + 1).ToString(), (something[1].StartsWith("\\")) ? something[1].Substring(1) : something[1]);
     }
@@ -627,7 +628,7 @@ namespace FileSplitTools
         File.Copy(filepath, Path.Combine(storageFolder, Path.GetFileName(filepath)), true); // fall back on saving the original file
       }
       // write json with the origin, whether the split worked and the file name.
-      string relative = Path.GetDirectoryName(filepath).Split(new string[] { Path.GetDirectoryName(SelectedRootDirectory) }, StringSplitOptions.None)[1];
+      string relative = Path.GetDirectoryName(filepath).Split(new string[] { Path.GetDirectoryName(SelectedRootDirectory) }, StringSplitOptions.None)[1].Replace(Path.DirectorySeparatorChar, '\\');
       // Origin uses the same rule as the group log, relative to the parent of the root. Recompile
       // drops its first segment.
       var dictionary = new Dictionary<string, object> { { "Origin", (relative.StartsWith("\\")) ? relative.Substring(1) : relative}, { "SplitSuccess", SplitSuccess },{"FileName", Path.GetFileName(filepath) } };

@@ -44,7 +44,11 @@ namespace FileSplitTools.Tests
       string root = Path.Combine(work, "photos");
       Directory.CreateDirectory(root);
       File.WriteAllText(Path.Combine(root, "x.txt"), "first");
-      File.WriteAllText(Path.Combine(root, "y.txt"), "second");
+      Directory.CreateDirectory(Path.Combine(root, "a"));
+      File.WriteAllText(Path.Combine(root, "a", "y.txt"), "second");
+      var big = new byte[3000000];
+      new Random(1).NextBytes(big);
+      File.WriteAllBytes(Path.Combine(root, "a", "big.bin"), big);
       string output = Path.Combine(work, "out");
       string rebuilt = Path.Combine(work, "new");
       Directory.CreateDirectory(rebuilt);
