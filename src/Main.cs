@@ -62,6 +62,7 @@ namespace FileSplitTools
         {
           SelectedRootDirectory = StartupArgs[1];
           DecompileDestinationDirectory = StartupArgs[2];
+          AutoSplitFileSizeLimit.Text = StartupArgs[3]; // SplitIntoByteChunks takes its chunk size from this box
           try // Trying to parse zip state bool
           {
             AutoZip = bool.Parse(StartupArgs[4]);
@@ -562,8 +563,8 @@ namespace FileSplitTools
       long maxFileSize = 0;
       try
       {
-        // The limit is read from the text box in MB even when the caller was given a limit from
-        // the command line. With the default "25", each chunk is 26,214,400 bytes.
+        // The limit is read from the text box in MB, which the command line fills with its limit.
+        // With the default "25", each chunk is 26,214,400 bytes.
         maxFileSize = long.Parse(AutoSplitFileSizeLimit.Text) * 1024 * 1024;
       }
       catch

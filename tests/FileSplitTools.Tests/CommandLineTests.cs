@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using Xunit;
 
@@ -55,6 +56,12 @@ namespace FileSplitTools.Tests
 
       Assert.Equal(0, Run("decompile", root, output, "1", zip.ToString()));
       Assert.True(File.Exists(Path.Combine(output, "Log.json")));
+      string chunks = Path.Combine(output, "AutoDecomp-TooBig", "1");
+      long[] sizes;
+      if (zip) { using (var archive = ZipFile.OpenRead(chunks + ".zip")) { sizes = archive.Entries.Select(e => e.Length).ToArray(); } }
+      else { sizes = Directory.GetFiles(chunks).Select(f => new FileInfo(f).Length).ToArray(); }
+      Assert.Equal(3, sizes.Length); // 3,000,000 bytes in chunks of at most 1 MiB
+      Assert.All(sizes, size => Assert.True(size <= 1048576));
       Assert.Equal(0, Run("recompile", rebuilt, output, zip.ToString()));
 
       foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
