@@ -107,7 +107,11 @@ namespace FileSplitTools
       }
       string tooBigDirectory = Path.Combine(decompiledDirectory, "AutoDecomp-TooBig"); // Files that exceed the limit get stored into segmented chunks and then stored here.
       string metatxt = Path.Combine(decompiledDirectory, "Log.json");
-      if (!AutoZip)
+      if (!Directory.Exists(tooBigDirectory))
+      {
+        // A Manual split makes no AutoDecomp-TooBig, so there are no chunks to rebuild.
+      }
+      else if (!AutoZip)
       {
         // Each chunk folder "N" has its metadata in a sibling "N.json" that sits beside the
         // folder, not inside it. That is why the json is looked up in tooBigDirectory by the

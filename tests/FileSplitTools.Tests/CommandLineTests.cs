@@ -64,13 +64,19 @@ namespace FileSplitTools.Tests
       Assert.All(sizes, size => Assert.True(size <= 1048576));
       Assert.Equal(0, Run("recompile", rebuilt, output, zip.ToString()));
 
+      AssertRebuilt(root, rebuilt);
+      Directory.Delete(work, true);
+    }
+
+    /// <summary>Every file under root stands, byte for byte, at the same place under rebuilt.</summary>
+    public static void AssertRebuilt(string root, string rebuilt)
+    {
       foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
       {
         string copy = rebuilt + file.Substring(root.Length);
         Assert.True(File.Exists(copy), copy + " was not rebuilt");
         Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(copy));
       }
-      Directory.Delete(work, true);
     }
 
     [Theory]
