@@ -727,10 +727,9 @@ namespace FileSplitTools
             if (InitialSizeCheck)
             {
               FileInfo info = new FileInfo(_path);
-              // Integer division rounds down. With a 25 MB limit, a 25.9 MB file counts as 25 and
-              // is not split, so a group can hold a file slightly larger than the limit.
-              long ByteSize = (info.Length / 1048576); // convert from bytes to megabytes
-              if (ByteSize > SizeLimit)
+              // Compared in bytes, so a file even slightly larger than the limit is split.
+              long ByteSize = info.Length;
+              if (ByteSize > SizeLimit * 1048576)
               {
                 if (!AutoZip)
                 {
@@ -767,7 +766,7 @@ namespace FileSplitTools
               {
                 FileInfo info = new FileInfo(_path);
                 long ByteSize = info.Length;
-                if ((writtenSizeOfMiniPaths + ByteSize) / 1048576 > SizeLimit) // Adding this file would exceed limit
+                if (writtenSizeOfMiniPaths + ByteSize > SizeLimit * 1048576) // Adding this file would exceed limit
                 {
 
                   // Decompile what is in miniPaths and reset the written size!

@@ -50,13 +50,23 @@ namespace FileSplitTools.Tests
       var big = new byte[3000000];
       new Random(1).NextBytes(big);
       File.WriteAllBytes(Path.Combine(root, "a", "big.bin"), big);
+      File.WriteAllBytes(Path.Combine(root, "one.bin"), big.Take(1500000).ToArray()); // over the limit by less than 1 MiB
+      File.WriteAllBytes(Path.Combine(root, "a", "p.bin"), big.Take(600000).ToArray()); // p and q together are over it too
+      File.WriteAllBytes(Path.Combine(root, "a", "q.bin"), big.Skip(600000).Take(600000).ToArray());
       string output = Path.Combine(work, "out");
       string rebuilt = Path.Combine(work, "new");
       Directory.CreateDirectory(rebuilt);
 
       Assert.Equal(0, Run("decompile", root, output, "1", zip.ToString()));
       Assert.True(File.Exists(Path.Combine(output, "Log.json")));
-      string chunks = Path.Combine(output, "AutoDecomp-TooBig", "1");
+      foreach (string group in Directory.GetFileSystemEntries(output, "decomp-*"))
+      {
+        long size;
+        if (zip) { using (var archive = ZipFile.OpenRead(group)) { size = archive.Entries.Sum(e => e.Length); } }
+        else { size = Directory.GetFiles(group).Sum(f => new FileInfo(f).Length); }
+        Assert.True(size <= 1048576, group + " holds " + size + " bytes");
+      }
+      string chunks = Path.Combine(output, "AutoDecomp-TooBig", "2"); // one.bin, in the root, takes 1
       long[] sizes;
       if (zip) { using (var archive = ZipFile.OpenRead(chunks + ".zip")) { sizes = archive.Entries.Select(e => e.Length).ToArray(); } }
       else { sizes = Directory.GetFiles(chunks).Select(f => new FileInfo(f).Length).ToArray(); }
