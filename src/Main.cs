@@ -540,7 +540,9 @@ namespace FileSplitTools
       try
       {
         // In window mode the log is written only when the form closes, and any write error is
-        // discarded.
+        // discarded. Without a split in this session there is no log to write, and an earlier
+        // Log.json in the destination is kept.
+        if (DecompileButtonEnabled) { return; }
         string json = Newtonsoft.Json.JsonConvert.SerializeObject(this.RecompileInstructionLog, Newtonsoft.Json.Formatting.Indented); // <--
         File.WriteAllText(DecompileDestinationDirectory + "/Log.json", json);
       }

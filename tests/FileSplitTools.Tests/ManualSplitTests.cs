@@ -32,11 +32,27 @@ namespace FileSplitTools.Tests
         const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
         ((CheckBox)typeof(Main).GetField("AutoZipCheckbox", hidden).GetValue(form)).Checked = zip;
         typeof(Main).GetMethod("Decompile", hidden).Invoke(form, new object[] { Directory.GetFiles(Path.Combine(root, "a")) });
+        form.DecompileButtonEnabled = false;
         typeof(Main).GetMethod("Main_FormClosing", hidden).Invoke(form, new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
       }
 
       Assert.Equal(0, CommandLineTests.Run("recompile", rebuilt, output, zip.ToString()));
       CommandLineTests.AssertRebuilt(root, rebuilt);
+      Directory.Delete(work, true);
+    }
+
+    /// <summary>Closing the window with no split in the session leaves an earlier Log.json as it was.</summary>
+    [Fact]
+    public void ClosingWithoutASplitKeepsAnEarlierLog()
+    {
+      string work = CommandLineTests.NewFolder();
+      File.WriteAllText(Path.Combine(work, "Log.json"), "{ \"decomp-1\": \"photos\" }");
+      using (var form = new Main(new string[0]))
+      {
+        form.DecompileDestinationDirectory = work;
+        typeof(Main).GetMethod("Main_FormClosing", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, new FormClosingEventArgs(CloseReason.UserClosing, false) });
+      }
+      Assert.Equal("{ \"decomp-1\": \"photos\" }", File.ReadAllText(Path.Combine(work, "Log.json")));
       Directory.Delete(work, true);
     }
   }
