@@ -59,17 +59,17 @@ namespace FileSplitTools.Tests
 
       Assert.Equal(0, Run("decompile", root, output, "1", zip.ToString()));
       Assert.True(File.Exists(Path.Combine(output, "Log.json")));
+      long[] Sizes(string folder) // the file sizes in a folder, or in folder.zip in zip mode
+      {
+        if (zip) { using (var archive = ZipFile.OpenRead(folder + ".zip")) { return archive.Entries.Select(e => e.Length).ToArray(); } }
+        return Directory.GetFiles(folder).Select(f => new FileInfo(f).Length).ToArray();
+      }
       foreach (string group in Directory.GetFileSystemEntries(output, "decomp-*"))
       {
-        long size;
-        if (zip) { using (var archive = ZipFile.OpenRead(group)) { size = archive.Entries.Sum(e => e.Length); } }
-        else { size = Directory.GetFiles(group).Sum(f => new FileInfo(f).Length); }
+        long size = Sizes(Path.Combine(output, Path.GetFileNameWithoutExtension(group))).Sum();
         Assert.True(size <= 1048576, group + " holds " + size + " bytes");
       }
-      string chunks = Path.Combine(output, "AutoDecomp-TooBig", "2"); // one.bin, in the root, takes 1
-      long[] sizes;
-      if (zip) { using (var archive = ZipFile.OpenRead(chunks + ".zip")) { sizes = archive.Entries.Select(e => e.Length).ToArray(); } }
-      else { sizes = Directory.GetFiles(chunks).Select(f => new FileInfo(f).Length).ToArray(); }
+      long[] sizes = Sizes(Path.Combine(output, "AutoDecomp-TooBig", "2")); // one.bin, in the root, takes 1
       Assert.Equal(3, sizes.Length); // 3,000,000 bytes in chunks of at most 1 MiB
       Assert.All(sizes, size => Assert.True(size <= 1048576));
       Assert.Equal(0, Run("recompile", rebuilt, output, zip.ToString()));
