@@ -475,9 +475,9 @@ namespace FileSplitTools
         ZipFile.CreateFromDirectory(FormattedDecompDirectory, FormattedDecompDirectory + ".zip");
         System.IO.Directory.Delete(FormattedDecompDirectory, true);
       }
-      // For example, with root C:\data\photos and files in C:\data\photos\a, splitting on
-      // "C:\data" leaves "\photos\a", and the stored origin is "photos\a".
-      string[] something = logPath.Split(new string[] { origindir }, StringSplitOptions.None);
+      // For example, with root C:\data\photos and files in C:\data\photos\a, splitting at the
+      // first "C:\data" leaves "\photos\a", and the stored origin is "photos\a".
+      string[] something = logPath.Split(new string[] { origindir }, 2, StringSplitOptions.None);
       something[1] = something[1].Replace(Path.DirectorySeparatorChar, '\\'); // Log.json keeps backslashes on every platform
 
       RecompileInstructionLog.Add("decomp-" + (LastUsedStorageNumber + 1).ToString(), (something[1].StartsWith("\\")) ? something[1].Substring(1) : something[1]);
@@ -635,7 +635,7 @@ namespace FileSplitTools
         File.Copy(filepath, Path.Combine(storageFolder, Path.GetFileName(filepath)), true); // fall back on saving the original file
       }
       // write json with the origin, whether the split worked and the file name.
-      string relative = Path.GetDirectoryName(filepath).Split(new string[] { Path.GetDirectoryName(SelectedRootDirectory) }, StringSplitOptions.None)[1].Replace(Path.DirectorySeparatorChar, '\\');
+      string relative = Path.GetDirectoryName(filepath).Split(new string[] { Path.GetDirectoryName(SelectedRootDirectory) }, 2, StringSplitOptions.None)[1].Replace(Path.DirectorySeparatorChar, '\\');
       // Origin uses the same rule as the group log, relative to the parent of the root. Recompile
       // drops its first segment.
       var dictionary = new Dictionary<string, object> { { "Origin", (relative.StartsWith("\\")) ? relative.Substring(1) : relative}, { "SplitSuccess", SplitSuccess },{"FileName", Path.GetFileName(filepath) } };

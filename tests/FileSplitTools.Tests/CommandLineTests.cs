@@ -31,7 +31,7 @@ namespace FileSplitTools.Tests
 
     public static string NewFolder()
     {
-      string path = Path.Combine(Path.GetTempPath(), "fst-" + Guid.NewGuid().ToString("N"));
+      string path = Path.Combine(Path.GetTempPath(), "tmp-fst-" + Guid.NewGuid().ToString("N"));
       Directory.CreateDirectory(path);
       return path;
     }
@@ -42,8 +42,7 @@ namespace FileSplitTools.Tests
     public void DecompileThenRecompileRebuildsTheTree(bool zip)
     {
       string work = NewFolder();
-      string root = Path.Combine(work, "photos");
-      Directory.CreateDirectory(root);
+      string root = NewFolder(); // right in the temp folder, and named as it starts: "/tmp/tmp-..."
       File.WriteAllText(Path.Combine(root, "x.txt"), "first");
       Directory.CreateDirectory(Path.Combine(root, "a"));
       File.WriteAllText(Path.Combine(root, "a", "y.txt"), "second");
@@ -76,6 +75,7 @@ namespace FileSplitTools.Tests
 
       AssertRebuilt(root, rebuilt);
       Directory.Delete(work, true);
+      Directory.Delete(root, true);
     }
 
     /// <summary>Every file under root stands, byte for byte, at the same place under rebuilt.</summary>
