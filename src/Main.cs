@@ -669,6 +669,7 @@ namespace FileSplitTools
       try
       {
         SizeLimit = long.Parse(sizelimit);
+        if (SizeLimit < 1) { throw new FormatException(); } // Below 1 MB every file would be split into empty chunks without end
       }
       catch
       {

@@ -95,6 +95,7 @@ namespace FileSplitTools.Tests
     [InlineData(1, "decompile", "{missing}", "{out}", "1", "false")]
     [InlineData(1, "recompile", "{missing}", "{out}", "false")]
     [InlineData(5, "decompile", "{root}", "{out}", "big", "false")]
+    [InlineData(5, "decompile", "{root}", "{out}", "0", "false")]
     [InlineData(2, "recompile", "{root}", "{missing}", "false")]
     public void ErrorPathsExitWithTheirCode(int expected, params string[] args)
     {
