@@ -686,10 +686,11 @@ namespace FileSplitTools
       // Files too big for any group get split into chunks in their own folders first
       int TooBigFolderNumber = 0;
       string TooBigStorage = DecompileDestinationDirectory + "/AutoDecomp-TooBig";
-      if (Directory.Exists(TooBigStorage))
+      if (Directory.Exists(TooBigStorage) && DecompileButtonEnabled)
       {
-        // Any earlier AutoDecomp-TooBig under the destination is removed first, so old chunk
-        // folders and json files cannot mix with this run's.
+        // An AutoDecomp-TooBig left from before this session is removed first, so old chunk
+        // folders and json files cannot mix with this run's. Chunks of an earlier split in this
+        // session stay, because this session's log still refers to that output.
         Directory.Delete(TooBigStorage, true);
       }
       Directory.CreateDirectory(TooBigStorage);
