@@ -79,7 +79,7 @@ namespace FileSplitTools.Tests
     }
 
     /// <summary>Every file under root stands, byte for byte, at the same place under rebuilt.</summary>
-    public static void AssertRebuilt(string root, string rebuilt)
+    internal static void AssertRebuilt(string root, string rebuilt)
     {
       foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
       {
