@@ -6,8 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.ComponentModel;
 using Newtonsoft.Json;
-using System.Security.Policy;
-using JsonConvert = Newtonsoft.Json.JsonConvert;
 using System.IO.Compression;
 
 namespace FileSplitTools
@@ -77,7 +75,7 @@ namespace FileSplitTools
           // If I put the json writing code in the FormClosing event then there would be bugs with any auto zipping happening due to file locking. Including rollback
           try
           {
-            string json = Newtonsoft.Json.JsonConvert.SerializeObject(this.RecompileInstructionLog, Newtonsoft.Json.Formatting.Indented); // <--
+            string json = Newtonsoft.Json.JsonConvert.SerializeObject(this.RecompileInstructionLog, Newtonsoft.Json.Formatting.Indented);
             File.WriteAllText(DecompileDestinationDirectory + "/Log.json", json);
           }
           catch (Exception ex)
@@ -543,7 +541,7 @@ namespace FileSplitTools
         // discarded. Without a split in this session there is no log to write, and an earlier
         // Log.json in the destination is kept.
         if (DecompileButtonEnabled) { return; }
-        string json = Newtonsoft.Json.JsonConvert.SerializeObject(this.RecompileInstructionLog, Newtonsoft.Json.Formatting.Indented); // <--
+        string json = Newtonsoft.Json.JsonConvert.SerializeObject(this.RecompileInstructionLog, Newtonsoft.Json.Formatting.Indented);
         File.WriteAllText(DecompileDestinationDirectory + "/Log.json", json);
       }
       catch
