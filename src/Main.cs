@@ -119,23 +119,23 @@ namespace FileSplitTools
           try
           {
             dynamic _bytechunkmeta = JsonConvert.DeserializeObject(File.ReadAllText(Path.Combine(tooBigDirectory, Path.GetFileName(_bytechunkdir) + ".json")));
-            string BinaryStringPath = Convert.ToString(_bytechunkmeta.Origin);
+            string OriginPath = Convert.ToString(_bytechunkmeta.Origin);
             string ChunkFileName = Convert.ToString(_bytechunkmeta.FileName);
             bool ChunkSuccess = Convert.ToBoolean(_bytechunkmeta.SplitSuccess);
-            string meow = "";
-            int isFirst = 0;
+            string relativePath = "";
+            int segmentIndex = 0;
             // Origin is stored relative to the parent of the old root, so its first segment is the
             // old root's own name. Dropping it re-roots the path, for example "photos\a\b" becomes
             // "\a\b" under the new root.
-            foreach (string i in BinaryStringPath.Split('\\'))
+            foreach (string directory in OriginPath.Split('\\'))
             {
-              if (isFirst > 0)
+              if (segmentIndex > 0)
               {
-                meow += "\\" + i;
+                relativePath += "\\" + directory;
               }
-              isFirst++;
+              segmentIndex++;
             }
-            string _bytechunkfpath = rootDirectory + meow.Replace('\\', Path.DirectorySeparatorChar);
+            string _bytechunkfpath = rootDirectory + relativePath.Replace('\\', Path.DirectorySeparatorChar);
             // The check runs on both the directory and the final file path. The log supplies these
             // segments and the file name, and either could contain ".." or a rooted path.
             EnsureInsideRoot(rootDirectory, _bytechunkfpath);
@@ -206,21 +206,21 @@ namespace FileSplitTools
               // The json name is taken from the zip name without its extension, which gives
               // "N.json".
               dynamic _bytechunkmeta = JsonConvert.DeserializeObject(File.ReadAllText(Path.Combine(tooBigDirectory, Path.GetFileNameWithoutExtension(_bytechunkdir)+ ".json")));
-              string BinaryStringPath = Convert.ToString(_bytechunkmeta.Origin);
+              string OriginPath = Convert.ToString(_bytechunkmeta.Origin);
               string ChunkFileName = Convert.ToString(_bytechunkmeta.FileName);
               bool ChunkSuccess = Convert.ToBoolean(_bytechunkmeta.SplitSuccess);
-              string meow = "";
-              int isFirst = 0;
+              string relativePath = "";
+              int segmentIndex = 0;
               // The first segment is dropped for the same reason as in the non-zip branch above.
-              foreach (string i in BinaryStringPath.Split('\\'))
+              foreach (string directory in OriginPath.Split('\\'))
               {
-                if (isFirst > 0)
+                if (segmentIndex > 0)
                 {
-                  meow += "\\" + i;
+                  relativePath += "\\" + directory;
                 }
-                isFirst++;
+                segmentIndex++;
               }
-              string _bytechunkfpath = rootDirectory + meow.Replace('\\', Path.DirectorySeparatorChar); // Gets path to original directory of the byte chunk
+              string _bytechunkfpath = rootDirectory + relativePath.Replace('\\', Path.DirectorySeparatorChar); // Gets path to original directory of the byte chunk
               EnsureInsideRoot(rootDirectory, _bytechunkfpath);
               if (!Directory.Exists(_bytechunkfpath)) // Creates the path if it doesn't exist
               {
@@ -277,24 +277,24 @@ namespace FileSplitTools
               string DistinctPath = Path.GetFileName(i); // the single folder amongst decompileDirectory we are acting upon
 
               // the resulting path with \\ separators
-              string binaryPath = string.Empty;
+              string relativePath = string.Empty;
 
               // spiting directories 'storage\\memes'
-              int j = 0;
+              int segmentIndex = 0;
               // The log maps a group folder name such as "decomp-3" to its origin relative to the
               // parent of the old root. The first segment is the old root's name and is replaced
               // by rootDirectory.
               foreach (string directory in Convert.ToString(newmeta[DistinctPath]).Split('\\'))
               {
-                if (j > 0)
+                if (segmentIndex > 0)
                 {
-                  binaryPath += "\\" + directory;
+                  relativePath += "\\" + directory;
                 }
-                j++; // index instead of incremental booleans
+                segmentIndex++; // index instead of incremental booleans
               }
 
               // we have resulting path from folder in log
-              string resultDirectory = rootDirectory + binaryPath.Replace('\\', Path.DirectorySeparatorChar);
+              string resultDirectory = rootDirectory + relativePath.Replace('\\', Path.DirectorySeparatorChar);
               EnsureInsideRoot(rootDirectory, resultDirectory);
 
               if (!Directory.Exists(resultDirectory))
@@ -341,23 +341,23 @@ namespace FileSplitTools
                 string DistinctPath = Path.GetFileName(extractPath); // the single folder amongst decompileDirectory we are acting upon.
 
                 // the resulting path with \\ separators
-                string binaryPath = string.Empty;
+                string relativePath = string.Empty;
 
                 // spiting directories 'storage\\memes'
-                int j = 0;
+                int segmentIndex = 0;
                 // The log key is the extracted folder's name, which equals the zip name without
                 // ".zip", for example "decomp-3".
                 foreach (string directory in Convert.ToString(newmeta[DistinctPath]).Split('\\'))
                 {
-                  if (j > 0)
+                  if (segmentIndex > 0)
                   {
-                    binaryPath += "\\" + directory;
+                    relativePath += "\\" + directory;
                   }
-                  j++; // index instead of incremental booleans
+                  segmentIndex++; // index instead of incremental booleans
                 }
 
                 // we have resulting path from folder in log
-                string resultDirectory = rootDirectory + binaryPath.Replace('\\', Path.DirectorySeparatorChar);
+                string resultDirectory = rootDirectory + relativePath.Replace('\\', Path.DirectorySeparatorChar);
                 EnsureInsideRoot(rootDirectory, resultDirectory);
 
                 if (!Directory.Exists(resultDirectory))
@@ -475,10 +475,10 @@ namespace FileSplitTools
       }
       // For example, with root C:\data\photos and files in C:\data\photos\a, splitting at the
       // first "C:\data" leaves "\photos\a", and the stored origin is "photos\a".
-      string[] something = logPath.Split(new string[] { origindir }, 2, StringSplitOptions.None);
-      something[1] = something[1].Replace(Path.DirectorySeparatorChar, '\\'); // Log.json keeps backslashes on every platform
+      string[] originParts = logPath.Split(new string[] { origindir }, 2, StringSplitOptions.None);
+      originParts[1] = originParts[1].Replace(Path.DirectorySeparatorChar, '\\'); // Log.json keeps backslashes on every platform
 
-      RecompileInstructionLog.Add("decomp-" + (LastUsedStorageNumber + 1).ToString(), (something[1].StartsWith("\\")) ? something[1].Substring(1) : something[1]);
+      RecompileInstructionLog.Add("decomp-" + (LastUsedStorageNumber + 1).ToString(), (originParts[1].StartsWith("\\")) ? originParts[1].Substring(1) : originParts[1]);
     }
 
     private void Split_Click(object sender, EventArgs e)
@@ -579,7 +579,7 @@ namespace FileSplitTools
         return;
       }
       bool SplitSuccess = true; // true if closed by the end of try block
-      Exception BrokenExceptionz = null; // if not null, the SplitSuccess would be false and the error would be passed onto the json file
+      Exception SplitException = null; // if not null, the SplitSuccess would be false and the error would be passed onto the json file
       try // Main try statement
       {
         int chunkIndex = 1;
@@ -624,7 +624,7 @@ namespace FileSplitTools
       } // mainbody of try block ends.
       catch (Exception e)  // if something fails, store the file whole
       {
-        BrokenExceptionz = e;
+        SplitException = e;
         SplitSuccess = false;
         if (DebugMessages) { MessageBox.Show("An error occured trying to turn file at '" + filepath + "'\ninto byte chunks. Error:\n\n" + e + "\n\nThe file will instead be stored as whole.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         else { System.Console.WriteLine("An error occured trying to turn file at '" + filepath + "'\ninto byte chunks. Error:\n\n" + e + "\n\nThe file will instead be stored as whole."); }
@@ -639,7 +639,7 @@ namespace FileSplitTools
       var dictionary = new Dictionary<string, object> { { "Origin", (relative.StartsWith("\\")) ? relative.Substring(1) : relative}, { "SplitSuccess", SplitSuccess },{"FileName", Path.GetFileName(filepath) } };
       if (!SplitSuccess) // don't want the additional exception key if there wasnt an exception!
       {
-        dictionary.Add("Exception", BrokenExceptionz == null ? "" : BrokenExceptionz.ToString());
+        dictionary.Add("Exception", SplitException == null ? "" : SplitException.ToString());
       }
       string json = Newtonsoft.Json.JsonConvert.SerializeObject(dictionary, Newtonsoft.Json.Formatting.Indented);
       // The json is kept outside the chunk folder so that it stays unzipped when the folder is
