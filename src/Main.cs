@@ -104,7 +104,7 @@ namespace FileSplitTools
         else { Environment.Exit(2); }
       }
       string tooBigDirectory = Path.Combine(decompiledDirectory, "AutoDecomp-TooBig"); // Files that exceed the limit get stored into segmented chunks and then stored here.
-      string metatxt = Path.Combine(decompiledDirectory, "Log.json");
+      string logFilePath = Path.Combine(decompiledDirectory, "Log.json");
       if (!Directory.Exists(tooBigDirectory))
       {
         // A Manual split makes no AutoDecomp-TooBig, so there are no chunks to rebuild.
@@ -188,13 +188,12 @@ namespace FileSplitTools
         // In zip mode each chunk folder was zipped to "N.zip" with "N.json" left unzipped beside
         // it. Only the .zip entries are processed here, so the json files are skipped by the
         // extension test.
-        foreach (string _bytechunkdir in Directory.GetFiles(tooBigDirectory)) // if tooBigDirectory has segmented large files, handle that first
+        foreach (string zipPath in Directory.GetFiles(tooBigDirectory)) // if tooBigDirectory has segmented large files, handle that first
         {
-          string zipPath = _bytechunkdir;
           // The extract target is the zip path without its extension, which recreates the "N"
           // folder the chunks were originally written into.
           string extractPath = Path.GetDirectoryName(zipPath) + "/" + Path.GetFileNameWithoutExtension(zipPath);
-          if (Path.GetExtension(_bytechunkdir) == ".zip")
+          if (Path.GetExtension(zipPath) == ".zip")
           {
             try
             {
@@ -202,10 +201,10 @@ namespace FileSplitTools
               ZipFile.ExtractToDirectory(zipPath, extractPath);
               // The zip is deleted right after extraction, so a second recompile run over the same
               // folder finds no zips to process.
-              File.Delete(_bytechunkdir); // we wont need that zip
+              File.Delete(zipPath); // we wont need that zip
               // The json name is taken from the zip name without its extension, which gives
               // "N.json".
-              dynamic _bytechunkmeta = JsonConvert.DeserializeObject(File.ReadAllText(Path.Combine(tooBigDirectory, Path.GetFileNameWithoutExtension(_bytechunkdir)+ ".json")));
+              dynamic _bytechunkmeta = JsonConvert.DeserializeObject(File.ReadAllText(Path.Combine(tooBigDirectory, Path.GetFileNameWithoutExtension(zipPath)+ ".json")));
               string OriginPath = Convert.ToString(_bytechunkmeta.Origin);
               string ChunkFileName = Convert.ToString(_bytechunkmeta.FileName);
               bool ChunkSuccess = Convert.ToBoolean(_bytechunkmeta.SplitSuccess);
@@ -262,7 +261,7 @@ namespace FileSplitTools
 
       // Done with the chunks! The grouped files still need reassembly.
 
-      dynamic newmeta = JsonConvert.DeserializeObject(File.ReadAllText(metatxt));
+      dynamic newmeta = JsonConvert.DeserializeObject(File.ReadAllText(logFilePath));
 
       if (!AutoZip)
       {
@@ -323,17 +322,16 @@ namespace FileSplitTools
       {
         // In zip mode only the "decomp-N.zip" files at the top level are groups. The
         // AutoDecomp-TooBig folder is never matched here because it is not a file.
-        foreach (string i in Directory.GetFiles(decompiledDirectory))
+        foreach (string zipPath in Directory.GetFiles(decompiledDirectory))
         {
-          if (Path.GetExtension(i) == ".zip") 
+          if (Path.GetExtension(zipPath) == ".zip") 
           {
             // decompile zip 
-            string zipPath = i;
             string extractPath = Path.GetDirectoryName(zipPath) + "/" + Path.GetFileNameWithoutExtension(zipPath);
             // Extraction happens outside the try block, so an extraction failure is not reported
             // through exit code 4.
             ZipFile.ExtractToDirectory(zipPath, extractPath);
-            File.Delete(i); // we wont need that zip
+            File.Delete(zipPath); // we wont need that zip
             try
             {
               if (extractPath != tooBigDirectory && Directory.Exists(extractPath)) // Don't want that to be accidentally found in this search! EDIT: That and check if this item is even a directory.
@@ -446,16 +444,16 @@ namespace FileSplitTools
       }
       string FormattedDecompDirectory = DecompileDestinationDirectory + "/decomp-" + (LastUsedStorageNumber + 1).ToString(); // We don't wanna use a folder that already exists!
       Directory.CreateDirectory(FormattedDecompDirectory);
-      string logPath = string.Empty;
+      string sourceDirectory = string.Empty;
       foreach (string file in FileNames)
       {
-        if (logPath == string.Empty)
+        if (sourceDirectory == string.Empty)
         {
-          logPath = Path.GetDirectoryName(file);
+          sourceDirectory = Path.GetDirectoryName(file);
         }
-        if (logPath != string.Empty)
+        if (sourceDirectory != string.Empty)
         {
-          if (logPath != Path.GetDirectoryName(file))
+          if (sourceDirectory != Path.GetDirectoryName(file))
           {
             // This returns after the folder has been created and some files may already have been
             // copied, and before any log entry is written.
@@ -475,7 +473,7 @@ namespace FileSplitTools
       }
       // For example, with root C:\data\photos and files in C:\data\photos\a, splitting at the
       // first "C:\data" leaves "\photos\a", and the stored origin is "photos\a".
-      string[] originParts = logPath.Split(new string[] { origindir }, 2, StringSplitOptions.None);
+      string[] originParts = sourceDirectory.Split(new string[] { origindir }, 2, StringSplitOptions.None);
       originParts[1] = originParts[1].Replace(Path.DirectorySeparatorChar, '\\'); // Log.json keeps backslashes on every platform
 
       RecompileInstructionLog.Add("decomp-" + (LastUsedStorageNumber + 1).ToString(), (originParts[1].StartsWith("\\")) ? originParts[1].Substring(1) : originParts[1]);
